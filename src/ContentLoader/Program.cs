@@ -7,7 +7,7 @@ namespace ContentLoader
     {
         private static void Main(string[] args)
         {
-            var cfm = new ContentFramework.ContentManager(@"C:\Temp\Dats");
+            var cfm = new ContentFramework.ContentManager(args.Length > 0 ? args[0] : @"C:\Temp\Dats");
             var lc = new LoadContent();
             var items = lc.LoadItems();
             var classes = lc.LoadPlayerClasses();

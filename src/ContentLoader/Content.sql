@@ -1,0 +1,2 @@
+CREATE TABLE Items (Number INT PRIMARY KEY, Name TEXT);
+CREATE TABLE Classes (Number INT PRIMARY KEY, Name TEXT);
