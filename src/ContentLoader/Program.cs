@@ -20,7 +20,7 @@ namespace ContentLoader
 
             composite.Add(stealth);
             composite.Add(agility);
-            composite.Sum();
+            Console.WriteLine(composite.Sum());
         }
     }
 }
