@@ -33,6 +33,13 @@ namespace ContentLoader.Tests
             Assert.Equal(new object[] { 12, "Axe", "1,2,3", "1,x" }, item.Save().ToArray());
             Assert.Equal(7, copy["Number"].Value);
             Assert.Equal("Sword", copy["Name"].Text);
+
+            table.Rows.Add(null, "Blank", null, null);
+            var blank = new Item(table.Rows[1], table.Columns);
+
+            Assert.Equal(int.MinValue, blank.Number);
+            Assert.Equal(int.MinValue, blank.Properties.ValueOf("Name"));
+            Assert.Equal(new object[] { null, "Blank", "", "" }, blank.Save().ToArray());
         }
     }
 }

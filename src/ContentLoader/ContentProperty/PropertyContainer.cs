@@ -24,7 +24,7 @@ namespace ContentLoader.ContentProperty
             foreach (var v in _properties)
             {
                 if (v.Value.Type.Equals(typeof(int)))
-                    list.Add(v.Value.Value.Value);
+                    list.Add(v.Value.Value);
                 else
                     list.Add(v.Value.Text);
             }
@@ -118,7 +118,7 @@ namespace ContentLoader.ContentProperty
             lock (_lockRead)
             {
                 if (_properties.ContainsKey(key))
-                    return _properties[key].Value.Value;
+                    return _properties[key].Value ?? int.MinValue;
             }
 
             return int.MinValue;
